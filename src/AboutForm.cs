@@ -10,7 +10,7 @@ namespace WelreNex.ISDSGuiSender
 
             // Název a verze se čtou z atributů sestavení aplikace.
             lbProduct.Text = Application.ProductName;
-            lbVersion.Text = "Verze: " + Application.ProductVersion;
+            lbVersion.Text = "Verze: " + typeof(AboutForm).Assembly.GetName().Version;
         }
     }
 }

@@ -252,7 +252,13 @@ namespace WelreNex.ISDSGuiSender.Tests
         {
             using (MainForm form = Open())
             {
-                Assert.StartsWith("AboutForm: ", Assert.Single(Click(form, "btnAbout")));
+                string version = null;
+                Assert.StartsWith("AboutForm: ", Assert.Single(Click(form, "btnAbout", dialog =>
+                {
+                    version = Text(dialog, "lbVersion");
+                    return DialogResult.OK;
+                })));
+                Assert.Equal("Verze: 1.0.0.0", version);
             }
         }
 
