@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,10 +31,10 @@ namespace WelreNex.ISDSGuiSender.Tests
                 });
             m_server.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); };
             m_server.BeginOutputReadLine();
-            for (int i = 0; ; i++)
+            // The server writes its first line once it listens.
+            for (int i = 0; i < 100 && Log.Count == 0 && !m_server.HasExited; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) when (i < 100) { Thread.Sleep(100); }
+                Thread.Sleep(100);
             }
         }
 
@@ -45,6 +44,7 @@ namespace WelreNex.ISDSGuiSender.Tests
         public void Dispose()
         {
             m_server.Kill();
+            Directory.Delete(WorkFolder, true);
         }
     }
 
