@@ -7,8 +7,6 @@ namespace WelreNex.ISDSGuiSender
 {
     public partial class SearchResultForm : Form
     {
-        private List<IsdsSearchItemResponse> m_isdsItems;
-
         public SearchResultForm()
         {
             InitializeComponent();
@@ -17,12 +15,10 @@ namespace WelreNex.ISDSGuiSender
         #region VLASTNOSTI
         public List<IsdsSearchItemResponse> IsdsItems
         {
-            get { return m_isdsItems; }
             set
             {
-                m_isdsItems = value;
                 lvItems.Items.Clear();
-                foreach (IsdsSearchItemResponse item in value ?? new List<IsdsSearchItemResponse>())
+                foreach (IsdsSearchItemResponse item in value)
                 {
                     var row = new ListViewItem(new[] { item.Id, item.Name, item.Address, item.Ico, item.Type }) { Tag = item };
                     lvItems.Items.Add(row);
