@@ -169,18 +169,20 @@ namespace WelreNex.ISDSGuiSender
 
         private void btnSelectAttachment_Click(object sender, EventArgs e)
         {
-            var dialog = new OpenFileDialog
+            using (var dialog = new OpenFileDialog
                 {
                     Filter = @"Všechny soubory (*.*)|*.*",
                     CheckFileExists = true,
                     Title = @"Vyberte přílohu pro datovou zprávu",
-                };
-            if (DialogResult.OK == dialog.ShowDialog())
+                })
             {
-                tbAttachment.Text = dialog.FileName;
-                // Both the box and the field are updated, because the request reads only the
-                // field.
-                m_attachment = dialog.FileName;
+                if (DialogResult.OK == dialog.ShowDialog())
+                {
+                    tbAttachment.Text = dialog.FileName;
+                    // Both the box and the field are updated, because the request reads only the
+                    // field.
+                    m_attachment = dialog.FileName;
+                }
             }
         }
 
@@ -321,6 +323,7 @@ namespace WelreNex.ISDSGuiSender
             tbRecipientRefNumber.Text = string.Empty;
             tbRecipientIdent.Text = string.Empty;
             tbAttachment.Text = string.Empty;
+            m_attachment = string.Empty;
             tbTextAttachment.Text = string.Empty;
 
             tbRecipient.Focus();
@@ -374,27 +377,28 @@ namespace WelreNex.ISDSGuiSender
 
         private DialogResult ShowBoxListRecipientInfo(List<IsdsSearchItemResponse> searchItems, bool isConfirmSend = false)
         {
-            var getListIdForm = new SearchResultForm
+            using (var getListIdForm = new SearchResultForm
             {
                 IsdsItems = searchItems
-            };
-
-            DialogResult result = getListIdForm.ShowDialog(this);
-            // With no item picked, the result is forced to No, so CheckRecipientId fails even when
-            // the dialog returned OK.
-            m_selectedItem = getListIdForm.SelectedIsdsItem;
-            if (m_selectedItem == null)
+            })
             {
-                return DialogResult.No;
-            }
+                DialogResult result = getListIdForm.ShowDialog(this);
+                // With no item picked, the result is forced to No, so CheckRecipientId fails even when
+                // the dialog returned OK.
+                m_selectedItem = getListIdForm.SelectedIsdsItem;
+                if (m_selectedItem == null)
+                {
+                    return DialogResult.No;
+                }
 
-            return result;
+                return result;
+            }
         }
 
 
         private DialogResult ShowBoxRecipientInfo(IsdsSearchItemResponse boxItem, bool isConfirmMode = false)
         {
-            var boxInfoForm = new ConfirmRecipientIdForm
+            using (var boxInfoForm = new ConfirmRecipientIdForm
             {
                 BoxId = boxItem.Id, 
                 BoxAddress = boxItem.Address, 
@@ -402,9 +406,10 @@ namespace WelreNex.ISDSGuiSender
                 BoxIco = boxItem.Ico, 
                 BoxType = boxItem.Type, 
                 IsConfirmMode = isConfirmMode,
-            };
-
-            return boxInfoForm.ShowDialog(this);
+            })
+            {
+                return boxInfoForm.ShowDialog(this);
+            }
         }
 
         private void FillLoginUserInfo(IsdsServiceCheckLoginResponse loginResponse)

@@ -203,9 +203,9 @@ namespace WelreNex.ISDSGuiSender.Tests
                 Assert.Equal("Dobrý den,\r\nposílám žádost.", File.ReadAllText(Path.Combine(sent, "TextovaPriloha.txt")));
                 Assert.All(new[] { "tbRecipient", "tbAnnotation", "tbAttachment", "tbTextAttachment" }, name => Assert.Equal("", Text(form, name)));
 
+                // A second message with no file picked again must not carry the first one's file.
                 form.RecipientId = "plzeň";
                 form.Annotation = "Druhá";
-                File.Delete(attachment);
                 seen = Click(form, "btnSend");
                 Assert.Equal(2, seen.Count);
                 Assert.Contains("Chyba při volání služby ISDS", seen[1]);
