@@ -26,7 +26,7 @@ namespace WelreNex.ISDSGuiSender
             // Inicializace - Komponenty
             InitializeComponent();
             
-            // Inicializace - Proemnne
+            // Inicializace - Proměnné
             m_isdsService = new IsdsService();
 
             // Aktualizace vzhledu
@@ -163,8 +163,8 @@ namespace WelreNex.ISDSGuiSender
         
         private void btnAbout_Click(object sender, EventArgs e)
         {
-            var aboutText = new AboutForm();
-            aboutText.ShowDialog(this);
+            var aboutForm = new AboutForm();
+            aboutForm.ShowDialog(this);
         }
 
         private void btnSelectAttachment_Click(object sender, EventArgs e)
