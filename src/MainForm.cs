@@ -147,9 +147,8 @@ namespace WelreNex.ISDSGuiSender
                                                 .AppendLine("ID zprávy: " + serviceResponse.MessageId)
                                                 .AppendLine("Stavový kód: " + serviceResponse.StatusCode)
                                                 .AppendLine("Stavová zpráva: " + serviceResponse.StatusMessage);
-                string infos = infosb.ToString();
 
-                MessageBox.Show(infos, "Odeslaná datová zpráva", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(infosb.ToString(), "Odeslaná datová zpráva", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Inputs are cleared only after a successful send; on error they stay for
                 // correction.
                 ClearInputs();
@@ -304,9 +303,8 @@ namespace WelreNex.ISDSGuiSender
             {
                 errb.AppendLine("Stavová zpráva: " + statusMessage);
             }
-            string err = errb.ToString();
 
-            MessageBox.Show(err, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(errb.ToString(), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private bool IsAttachmentExists()
@@ -340,7 +338,7 @@ namespace WelreNex.ISDSGuiSender
 
             // Enter triggers login only while logged out. Once logged in there is no accept
             // button, so Enter in the message fields does not send.
-            AcceptButton = IsUserLogged ? null : (IButtonControl)btnLogin;
+            AcceptButton = IsUserLogged ? null : btnLogin;
         }
 
         private void UpdateUserInfo()
