@@ -162,8 +162,10 @@ namespace WelreNex.ISDSGuiSender
         
         private void btnAbout_Click(object sender, EventArgs e)
         {
-            var aboutForm = new AboutForm();
-            aboutForm.ShowDialog(this);
+            using (var aboutForm = new AboutForm())
+            {
+                aboutForm.ShowDialog(this);
+            }
         }
 
         private void btnSelectAttachment_Click(object sender, EventArgs e)
